@@ -1,0 +1,25 @@
+using NationalInstruments.Core;
+using NationalInstruments.Design;
+using NationalInstruments.SourceModel;
+using NationalInstruments.SystemDiagram.SourceModel;
+using NationalInstruments.Xnet.SystemDesign.SystemModel;
+using A = NationalInstruments.MetaDiagram.SourceModel;
+
+namespace NationalInstruments.Xnet.SystemDesign.SystemDiagram
+{
+    /// <summary>
+    /// Catalog metadata for NI9862
+    /// </summary>
+    [AddMetadataToCatalog(typeof(NI9862DisplayInfo))]
+    [WithPaletteDisplayInfoMetadata(typeof(NI9862DisplayInfo), "NI_9862", ParentCategory = typeof(XNETXNETCSeriesPalettePaletteCategory),
+        SmallIconPath = "pack://application:,,,/NationalInstruments.Xnet.SystemDesign.Plugin;component/Resources/NineGridImages/XNETModule_16x16.xml",
+        PaletteIconPath = "pack://application:,,,/NationalInstruments.Xnet.SystemDesign.Plugin;component/Resources/NineGridImages/XNETModule_16x16.xml", Weight = 0.2)]
+    [WithDiagramIconsMetadata(
+        SearchIconPath = "pack://application:,,,/NationalInstruments.Xnet.SystemDesign.Plugin;component/Resources/NineGridImages/XNETModule_16x16.xml",
+        PartsViewIconPath = "pack://application:,,,/NationalInstruments.Xnet.SystemDesign.Plugin;component/Resources/NineGridImages/XNETModule_16x16.xml",
+        IconViewIconPath = "pack://application:,,,/NationalInstruments.Xnet.SystemDesign.Plugin;component/Resources/NineGridImages/XNETModule_16x16.xml")]
+    [A.WithContextHelpMetadata("NI-9862", "Model")]
+    public class NI9862DisplayInfo : ICatalogMetadataAddendum<NI9862CatalogItem>
+    {
+    }
+}

@@ -1,0 +1,25 @@
+using NationalInstruments.SourceModel;
+using NationalInstruments.Xnet.SystemDesign.SystemModel;
+using NationalInstruments.SystemDiagram.SourceModel;
+
+namespace NationalInstruments.Xnet.SystemDesign.SystemDiagram
+{
+    /// <summary>
+    /// Provides display information for XNET ports
+    /// </summary>
+    [AddMetadataToCatalog(typeof(XnetPortDisplayInfo))]
+    [WithPaletteDisplayInfoMetadata(typeof(XnetPortDisplayInfo), "XnetPort",
+        SmallIconPath = "pack://application:,,,/NationalInstruments.Xnet.SystemDesign.Plugin;component/Resources/NineGridImages/XNETConnector_16x16.xml",
+        PaletteIconPath = "pack://application:,,,/NationalInstruments.Xnet.SystemDesign.Plugin;component/Resources/NineGridImages/XNETConnector_16x16.xml",
+        ParentCategory = typeof(NotInPaletteCategory),
+        Weight = 0
+        )]
+    [WithDiagramIconsMetadata(
+        SearchIconPath = "pack://application:,,,/NationalInstruments.Xnet.SystemDesign.Plugin;component/Resources/NineGridImages/XNETConnector_16x16.xml",
+        PartsViewIconPath = "pack://application:,,,/NationalInstruments.Xnet.SystemDesign.Plugin;component/Resources/NineGridImages/XNETConnector_16x16.xml",
+        IconViewIconPath = "pack://application:,,,/NationalInstruments.Xnet.SystemDesign.Plugin;component/Resources/NineGridImages/XNETConnector_16x16.xml"
+    )]
+    public class XnetPortDisplayInfo : ICatalogMetadataAddendum<XnetPortCatalogItem>
+    {
+    }
+}
