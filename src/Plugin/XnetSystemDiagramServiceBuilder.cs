@@ -39,7 +39,7 @@ namespace NationalInstruments.Xnet.SystemDesign.SystemDiagram
             helper.RegisterService<CommandContentService, XnetSubD9ConnectorKind>(new XnetPortCommandContentService());
             helper.RegisterService<CommandContentService, AutomotiveEthernetConnectorKind>(new AutomotiveEthernetPortCommandContentService());
 
-            helper.RegisterService<HardwareAliasDisplayService, AutomotiveEthernetConnectorKind>(new SimpleHardwareAliasDisplayService(LocalizedStrings.InterfaceName));
+            helper.RegisterService<HardwareAliasDisplayService, AutomotiveEthernetConnectorKind>(new AutomotiveEthernetPortHardwareAliasDisplayService());
             helper.RegisterService<HardwareAliasDisplayService, XnetSubD9ConnectorKind>(new HardwareAliasDisplayService());
 
             // register firmware services so we'll know when specific cards have been updated

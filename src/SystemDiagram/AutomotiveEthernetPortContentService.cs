@@ -20,7 +20,7 @@ namespace NationalInstruments.Xnet.SystemDesign.SystemDiagram
 
             using (context.AddConfigurationPaneContent())
             {
-                using (context.AddGroup(SystemDiagram.Design.IdentityCommands.Group))
+                using (context.AddGroup(IdentityCommands.Group))
                 {
                     XnetCommands.AddPortNameCommandToCurrentGroup(context);
                     context.Add(XnetCommands.AdapterName, StaticTextFactory.ForConfigurationPane);

@@ -15,7 +15,7 @@ namespace NationalInstruments.Xnet.SystemDesign.SystemModel
 			var hlh = builder.GetHighLevelHelper<IAccessoryHighLevelHelper>();
             var hardwareConfigurationRoot = hlh.CreateRoot(XnetDongleKind.Name, NationalInstruments.Xnet.SystemDesign.Resources.LocalizedStrings.CANXS_XcvrCable, "CANXS_XcvrCable");
 
-			var port0 = builder.GetHighLevelHelper<IConnectorHighLevelHelper>().CreateInstance(XName.Get("SubD9", @"http://www.vendor.example/XNET.SystemDesigner.Plugin/SystemModel"), NationalInstruments.Xnet.SystemDesign.Resources.LocalizedStrings.CANXSPort, "CANXSPort");
+			var port0 = builder.GetHighLevelHelper<IConnectorHighLevelHelper>().CreateInstance(SubD9CatalogItem.Name, NationalInstruments.Xnet.SystemDesign.Resources.LocalizedStrings.CANXSPort, "CANXSPort");
             hlh.AddConnector(hardwareConfigurationRoot, port0);
 		}
 

@@ -14,7 +14,7 @@ namespace NationalInstruments.Xnet.SystemDesign.SystemModel
 		{
 			var hlh = builder.GetHighLevelHelper<IAccessoryHighLevelHelper>();
             var hardwareConfigurationRoot = hlh.CreateRoot(XnetDongleKind.Name, NationalInstruments.Xnet.SystemDesign.Resources.LocalizedStrings.LIN_XcvrCable, "LIN_XcvrCable");
-			var port0 = builder.GetHighLevelHelper<IConnectorHighLevelHelper>().CreateInstance(XName.Get("SubD9", @"http://www.vendor.example/XNET.SystemDesigner.Plugin/SystemModel"), NationalInstruments.Xnet.SystemDesign.Resources.LocalizedStrings.LINPort, "LINPort");
+			var port0 = builder.GetHighLevelHelper<IConnectorHighLevelHelper>().CreateInstance(SubD9CatalogItem.Name, NationalInstruments.Xnet.SystemDesign.Resources.LocalizedStrings.LINPort, "LINPort");
             hlh.AddConnector(hardwareConfigurationRoot, port0);
 		}
 

@@ -119,6 +119,12 @@ namespace NationalInstruments.Xnet.SystemDesign.Resources {
             }
         }
         
+        internal static string CANHS_XcvrCable {
+            get {
+                return ResourceManager.GetString("CANHS_XcvrCable", resourceCulture);
+            }
+        }
+        
         internal static string CANHSPort {
             get {
                 return ResourceManager.GetString("CANHSPort", resourceCulture);
@@ -164,6 +170,12 @@ namespace NationalInstruments.Xnet.SystemDesign.Resources {
         internal static string CANXS_TransceiverCable {
             get {
                 return ResourceManager.GetString("CANXS_TransceiverCable", resourceCulture);
+            }
+        }
+        
+        internal static string CANXS_XcvrCable {
+            get {
+                return ResourceManager.GetString("CANXS_XcvrCable", resourceCulture);
             }
         }
         
@@ -320,6 +332,12 @@ namespace NationalInstruments.Xnet.SystemDesign.Resources {
         internal static string LIN_TransceiverCable {
             get {
                 return ResourceManager.GetString("LIN_TransceiverCable", resourceCulture);
+            }
+        }
+        
+        internal static string LIN_XcvrCable {
+            get {
+                return ResourceManager.GetString("LIN_XcvrCable", resourceCulture);
             }
         }
         
@@ -1082,6 +1100,12 @@ namespace NationalInstruments.Xnet.SystemDesign.Resources {
         internal static string XNETPXIPalette {
             get {
                 return ResourceManager.GetString("XNETPXIPalette", resourceCulture);
+            }
+        }
+        
+        internal static string XNETSystemDesignerPluginSystemDiagramFeatureName {
+            get {
+                return ResourceManager.GetString("XNETSystemDesignerPluginSystemDiagramFeatureName", resourceCulture);
             }
         }
         

@@ -1,11 +1,12 @@
 using System.ComponentModel;
-using Resources = NationalInstruments.Xnet.SystemDesign.Resources.LocalizedStrings;
 using NationalInstruments.SystemsEditor;
 using NationalInstruments.SystemsEditor.Model;
 using NationalInstruments.SystemsEditor.PropertyModel;
 
 namespace NationalInstruments.Xnet.SystemDesign.SystemModel
 {
+	using Resources = NationalInstruments.Xnet.SystemDesign.Resources.LocalizedStrings;
+
 	#region PortTransceiverType
 
 	/// <summary>Represents a specific transceiver type.</summary>
