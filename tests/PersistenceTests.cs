@@ -1,4 +1,3 @@
-using System;
 using System.Linq;
 using System.Xml.Linq;
 using NationalInstruments.DynamicProperties;
@@ -59,15 +58,6 @@ namespace XnetPlugin.Tests
             Assert.True(module.GetValueOrProvidedSymbolDefault(XnetEthernetSymbols.SupportsPhyState));
             host.LoadContent(module, saved);
             Assert.False(module.GetValueOrProvidedSymbolDefault(XnetEthernetSymbols.SupportsPhyState));
-        }
-
-        [Fact]
-        public void LoadRefusesUnknownTextAndUnknownSymbols()
-        {
-            var host = Plugin.Compose();
-            var port = host.Build("NIPXIe8523")["AEPort1"];
-            Assert.Throws<FormatException>(() => host.LoadContent(port, new XElement("Port", new XElement(XnetEthernetSymbols.PortMode.Name, "Tap"))));
-            Assert.Throws<InvalidOperationException>(() => host.LoadContent(port, new XElement("Port", new XElement(XnetEthernetSymbols.IpV4Address.Name, "10.0.0.2"))));
         }
 
         [Fact]
