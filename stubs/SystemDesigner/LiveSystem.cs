@@ -7,7 +7,6 @@ using NationalInstruments.SourceModel;
 using NationalInstruments.SystemApi;
 using NationalInstruments.SystemManagement;
 using NationalInstruments.SystemModel;
-using NationalInstruments.SystemDesigner;
 
 namespace NationalInstruments.SourceModel
 {
@@ -22,19 +21,6 @@ namespace NationalInstruments.SourceModel
 
         /// <summary>Whether the content is a remote target system.</summary>
         public bool IsRemoteSystem { get; set; }
-    }
-}
-
-namespace NationalInstruments.SystemDesigner
-{
-    /// <summary>The live-system side of the host.</summary>
-    public partial class SystemDesignerHost
-    {
-        /// <summary>Sets a value on content as an edit: on discovered content the edit goes on to its resource.</summary>
-        public void EditValue(ModelContent content, DynamicPropertySymbol symbol, object value)
-        {
-            content.SetValueObject(symbol, value);
-        }
     }
 }
 
@@ -133,10 +119,10 @@ namespace NationalInstruments.SystemApi.SystemManagement
         public void UpdateContent(ISystemApiBackEnd backEnd, ISystemModelContent content, IReadOnlyPropertyBag bag, IDiscoveryModificationContext context)
             => UpdateContentFromBag(backEnd, content, bag, context);
 
-        /// <summary>Applies a change to the bag, where the change's mode is supported.</summary>
+        /// <summary>Applies a change to the bag where the service supports the change's mode; false where it doesn't.</summary>
         public bool ApplyChange(ISystemApiBackEnd backEnd, ResourceChangeDescriptor changeDescriptor, PropertyBag bag, IResourceChangeContext context)
         {
-            if (changeDescriptor.Mode == ResourceChangeMode.DeploymentMode && !SupportsChangeModeForDeployment(changeDescriptor.Mode))
+            if (!SupportsChangeModeForDeployment(changeDescriptor.Mode))
             {
                 return false;
             }
