@@ -1,12 +1,13 @@
 // Does SystemDesigner's part for the XNET plug-in: composes it through the host stand-in, runs its builders,
 // and prints what the designer would show.
 //   no argument:          the XNET palette
-//   a catalog item name:  that item's model (e.g. NIPXIe8523)
+//   a catalog item name:  that item's model (e.g. NIPXIe8523), then each port's configuration pane
 using System;
 using System.Linq;
 using System.Reflection;
 using NationalInstruments.SourceModel;
 using NationalInstruments.SystemDesigner;
+using NationalInstruments.SystemDiagram.Design;
 
 var host = new SystemDesignerHost(Assembly.Load("NationalInstruments.Xnet.SystemDesign.Plugin"));
 
@@ -25,8 +26,27 @@ if (itemName == null)
     Console.Error.WriteLine($"No catalog item is named {args[0]}.");
     return 1;
 }
-PrintModel(host.BuildCatalogItem(itemName), 0);
+var model = host.BuildCatalogItem(itemName);
+PrintModel(model, 0);
+foreach (var port in model.SelfAndDescendantContent.Where(c => host.GetService<CommandContentService>(c) != null))
+{
+    Console.WriteLine($"configuration pane of {port.Name}:");
+    PrintPane(host, host.BuildConfigurationPane(port), port, 1);
+}
 return 0;
+
+static void PrintPane(SystemDesignerHost host, PaneEntry group, ISystemModelContent port, int depth)
+{
+    foreach (var entry in group.Entries)
+    {
+        var state = host.GetCommandState(entry.Command, port);
+        var choices = state.Choices == null ? null : $"[{string.Join(" | ", state.Choices.Select(c => c.Text))}]";
+        var shown = entry.Entries.Count > 0 ? new string[0] : new[] { state.Text, choices, state.IsEnabled ? null : "(disabled)" };
+        var label = entry.Command.LabelTitle is { Length: > 0 } title ? title : entry.Command.UniqueId;
+        Console.WriteLine($"{new string(' ', depth * 2)}{string.Join(" ", shown.Prepend(label + ":").Where(s => !string.IsNullOrEmpty(s)))}");
+        PrintPane(host, entry, port, depth + 1);
+    }
+}
 
 static void PrintPalette(PaletteEntry entry, int depth)
 {

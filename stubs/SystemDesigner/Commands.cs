@@ -1,10 +1,16 @@
 // Stand-in for the host framework, written from the XNET plug-in's calls: not the real SystemDesigner.
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Threading.Tasks;
+using Microsoft.Win32;
+using NationalInstruments.Composition;
 using NationalInstruments.Core;
 using NationalInstruments.Design;
+using NationalInstruments.Desktop.SystemDesign.SystemModel;
 using NationalInstruments.Shell;
 using NationalInstruments.SourceModel;
 using NationalInstruments.SystemDesigner;
@@ -14,10 +20,10 @@ namespace NationalInstruments.SystemDiagram.Design
     /// <summary>A command built by one of the command builders: it keeps what it was given.</summary>
     public class BuiltCommand : ICommandEx
     {
-        /// <summary>The label.</summary>
+        /// <inheritdoc />
         public string LabelTitle { get; internal set; }
 
-        /// <summary>The command's id (book and topic).</summary>
+        /// <inheritdoc />
         public string UniqueId { get; internal set; }
 
         /// <summary>The command's order.</summary>
@@ -25,6 +31,24 @@ namespace NationalInstruments.SystemDiagram.Design
 
         /// <summary>Whether the command needs discovered content.</summary>
         public bool DiscoveryContentRequired { get; internal set; }
+
+        /// <inheritdoc />
+        public virtual void UpdateState(ICommandParameter parameter, IEnumerable<IViewModel> selection, ICompositionHost host, DocumentEditSite site)
+        {
+        }
+
+        /// <inheritdoc />
+        public virtual bool CanExecute(ICommandParameter parameter, IEnumerable<IViewModel> selection, ICompositionHost host, DocumentEditSite site)
+            => SelectedContent(selection) != null;
+
+        /// <inheritdoc />
+        public virtual void Execute(ICommandParameter parameter, IEnumerable<IViewModel> selection, ICompositionHost host, DocumentEditSite site)
+        {
+        }
+
+        /// <summary>The content the command works on: the first discovered one where it needs one, else the first selected.</summary>
+        protected virtual ISystemModelContent SelectedContent(IEnumerable<IViewModel> selection)
+            => DiscoveryContentRequired ? selection.FindSelectedDiscoveryContents().FirstOrDefault() : selection.FirstOrDefault()?.Model;
 
         /// <inheritdoc />
         public override string ToString() => LabelTitle;
@@ -73,11 +97,12 @@ namespace NationalInstruments.SystemDiagram.Design
     /// <summary>A command that shows a symbol's value as text.</summary>
     public class TextCommand : BuiltCommand
     {
-        /// <summary>The symbol shown.</summary>
-        public DynamicPropertySymbol Symbol { get; internal set; }
+        /// <summary>The content's value as text, or null where it has none.</summary>
+        internal Func<ISystemModelContent, string> Read { get; set; }
 
-        /// <summary>Formats the symbol's value.</summary>
-        public Func<object, string> Formatter { get; internal set; }
+        /// <inheritdoc />
+        public override void UpdateState(ICommandParameter parameter, IEnumerable<IViewModel> selection, ICompositionHost host, DocumentEditSite site)
+            => TextCommandParameter.SetText(parameter, SelectedContent(selection) is { } content ? Read(content) : null);
     }
 
     /// <summary>Builds a text command.</summary>
@@ -86,36 +111,65 @@ namespace NationalInstruments.SystemDiagram.Design
         /// <summary>The symbol shown, with its formatter (ToString where none).</summary>
         public TextCommandBuilder WithReadOnlySymbol<T>(DynamicPropertySymbol<T> symbol, Func<T, string> toDisplayString = null)
         {
-            Command.Symbol = symbol;
-            Command.Formatter = toDisplayString == null ? v => v?.ToString() : v => toDisplayString((T)v);
+            Command.Read = content => content.TryGetValue(symbol, out var value) ? (toDisplayString ?? (v => v?.ToString()))(value) : null;
             return this;
         }
     }
 
-    /// <summary>A command that offers a choice of a symbol's values.</summary>
-    public class ChoiceCommand : BuiltCommand
+    /// <summary>A command that offers a choice of a symbol's values; choosing one edits the content.</summary>
+    public class ChoiceCommand<T> : BuiltCommand
     {
-        /// <summary>The symbol chosen.</summary>
-        public DynamicPropertySymbol Symbol { get; internal set; }
+        internal DynamicPropertySymbol<T> Symbol { get; set; }
 
-        /// <summary>The fixed choices, if any.</summary>
-        public IReadOnlyList<object> Choices { get; internal set; }
+        internal IReadOnlyList<T> Choices { get; set; }
 
-        /// <summary>The symbol whose value lists the choices, if any.</summary>
-        public DynamicPropertySymbol ChoicesSymbol { get; internal set; }
+        internal DynamicPropertySymbol<IReadOnlyList<T>> ChoicesSymbol { get; set; }
 
-        /// <summary>Formats a choice.</summary>
-        public Func<object, string> Formatter { get; internal set; } = v => v?.ToString();
+        internal Func<T, string> Formatter { get; set; } = v => v?.ToString();
 
-        /// <summary>Validators of a chosen value for content.</summary>
-        public List<Func<ISystemModelContent, object, bool>> Validators { get; } = new List<Func<ISystemModelContent, object, bool>>();
+        internal List<Func<ISystemModelContent, T, bool>> Validators { get; } = new List<Func<ISystemModelContent, T, bool>>();
 
-        /// <summary>Whether the command is disabled where the content has no value.</summary>
-        public bool DisabledWhenValueNotFound { get; internal set; }
+        internal bool DisabledWhenValueNotFound { get; set; }
+
+        /// <summary>Gives the choices (fixed, else the content's list), the chosen value and its text.</summary>
+        public override void UpdateState(ICommandParameter parameter, IEnumerable<IViewModel> selection, ICompositionHost host, DocumentEditSite site)
+        {
+            var content = SelectedContent(selection);
+            var choices = Choices ?? (content != null && content.TryGetValue(ChoicesSymbol, out var listed) ? listed : Array.Empty<T>());
+            T value = default;
+            var found = content != null && content.TryGetValue(Symbol, out value);
+            if (parameter is IChoiceCommandParameter choice)
+            {
+                choice.Choices = choices.Select(c => ((object)c, Formatter(c))).ToList();
+                if (found)
+                {
+                    ChoiceCommandParameter.SetChosen(choice, value);
+                }
+            }
+            TextCommandParameter.SetText(parameter, found ? Formatter(value) : null);
+        }
+
+        /// <summary>Enabled on content whose value, where it must have one, passes the validators.</summary>
+        public override bool CanExecute(ICommandParameter parameter, IEnumerable<IViewModel> selection, ICompositionHost host, DocumentEditSite site)
+        {
+            var content = SelectedContent(selection);
+            T value = default;
+            return content != null && (content.TryGetValue(Symbol, out value) || !DisabledWhenValueNotFound)
+                && Validators.All(validator => validator(content, value));
+        }
+
+        /// <summary>Sets the chosen value on the content.</summary>
+        public override void Execute(ICommandParameter parameter, IEnumerable<IViewModel> selection, ICompositionHost host, DocumentEditSite site)
+        {
+            if (parameter is IChoiceCommandParameter { Chosen: T chosen } && SelectedContent(selection) is { } content)
+            {
+                content.SetValueOnContentAsync(Symbol, chosen, site).IgnoreAwait();
+            }
+        }
     }
 
     /// <summary>Builds a choice command.</summary>
-    public class ChoiceCommandBuilder<T> : CommandBuilderBase<ChoiceCommandBuilder<T>, ChoiceCommand>
+    public class ChoiceCommandBuilder<T> : CommandBuilderBase<ChoiceCommandBuilder<T>, ChoiceCommand<T>>
     {
         /// <summary>The symbol read and written.</summary>
         public ChoiceCommandBuilder<T> WithReadWriteSymbol(DynamicPropertySymbol<T> symbol)
@@ -127,8 +181,8 @@ namespace NationalInstruments.SystemDiagram.Design
         /// <summary>The fixed choices and how they are shown.</summary>
         public ChoiceCommandBuilder<T> WithChoices(Func<T, string> toDisplayString, params T[] choices)
         {
-            Command.Formatter = v => toDisplayString((T)v);
-            Command.Choices = choices.Cast<object>().ToList();
+            Command.Formatter = toDisplayString;
+            Command.Choices = choices;
             return this;
         }
 
@@ -139,10 +193,10 @@ namespace NationalInstruments.SystemDiagram.Design
             return this;
         }
 
-        /// <summary>A validator of the chosen value for content.</summary>
+        /// <summary>A validator of the value for content.</summary>
         public ChoiceCommandBuilder<T> WithContentValueValidator<TValue>(Func<ISystemModelContent, TValue, bool> validator)
         {
-            Command.Validators.Add((content, value) => validator(content, (TValue)value));
+            Command.Validators.Add((content, value) => validator(content, (TValue)(object)value));
             return this;
         }
 
@@ -154,23 +208,50 @@ namespace NationalInstruments.SystemDiagram.Design
         }
     }
 
-    /// <summary>A command that launches a tool.</summary>
+    /// <summary>What a launcher did: the arguments, and the tool it started or the help id of the tool not installed.</summary>
+    public sealed record LaunchResult(string Arguments, string StartedTool, string NotInstalledHelpId);
+
+    /// <summary>A command that launches a tool for the discovered content selected.</summary>
     public class UtilityLauncherCommand : BuiltCommand
     {
-        /// <summary>The registry key of the tool on Windows.</summary>
-        public string RegistryPath { get; internal set; }
+        internal string RegistryPath { get; set; }
 
-        /// <summary>The tool's path on Linux.</summary>
-        public string LinuxExecutablePath { get; internal set; }
+        internal string LinuxExecutablePath { get; set; }
 
-        /// <summary>The help id reported where the tool is not installed.</summary>
-        public string NotInstalledHelpId { get; internal set; }
+        internal string NotInstalledHelpId { get; set; }
 
-        /// <summary>The keywords the OS must have.</summary>
-        public IReadOnlyList<string> RequiredKeywords { get; internal set; } = Array.Empty<string>();
+        internal string[] RequiredKeywords { get; set; } = Array.Empty<string>();
 
-        /// <summary>Gives the tool's arguments for content.</summary>
-        public Func<ISystemModelContent, string> ArgumentSelector { get; internal set; }
+        internal Func<ISystemModelContent, string> ArgumentSelector { get; set; }
+
+        private bool RunsOnThisOS => RequiredKeywords.All(k => RuntimeInformation.IsOSPlatform(OSPlatform.Create(k.ToUpperInvariant())));
+
+        /// <inheritdoc />
+        public override bool CanExecute(ICommandParameter parameter, IEnumerable<IViewModel> selection, ICompositionHost host, DocumentEditSite site)
+            => RunsOnThisOS && base.CanExecute(parameter, selection, host, site);
+
+        /// <summary>Launches the tool; its outcome, a <see cref="LaunchResult"/>, goes to the parameter.</summary>
+        public override void Execute(ICommandParameter parameter, IEnumerable<IViewModel> selection, ICompositionHost host, DocumentEditSite site)
+            => parameter.Outcome = Launch(SelectedContent(selection));
+
+        /// <summary>Starts the tool (registry path on Windows, Linux path elsewhere) with the content's arguments, where it is installed.</summary>
+        public LaunchResult Launch(ISystemModelContent content)
+        {
+            var arguments = ArgumentSelector?.Invoke(content) ?? string.Empty;
+            var tool = !RunsOnThisOS ? null
+                : OperatingSystem.IsWindows() ? (RegistryPath == null ? null : Registry.LocalMachine.OpenSubKey(RegistryPath)?.GetValue(null) as string)
+                : LinuxExecutablePath;
+            if (!File.Exists(tool))
+            {
+                return new LaunchResult(arguments, null, NotInstalledHelpId);
+            }
+            Process.Start(new ProcessStartInfo(tool, arguments))?.Dispose();
+            return new LaunchResult(arguments, tool, null);
+        }
+
+        /// <inheritdoc />
+        protected override ISystemModelContent SelectedContent(IEnumerable<IViewModel> selection)
+            => selection.FindSelectedDiscoveryContents().FirstOrDefault();
     }
 
     /// <summary>Builds a launcher command.</summary>
@@ -238,20 +319,12 @@ namespace NationalInstruments.SystemDiagram.Design
         public static ICommandEx FindInLiveSystem { get; } = new BuiltCommand { LabelTitle = "Find in Live System", UniqueId = "Advanced:FindInLiveSystem" };
     }
 
-    /// <summary>Configuration pane helpers.</summary>
-    public static class CommandPresentationContextExtensions
-    {
-        /// <summary>Opens the configuration pane's content; disposing closes it.</summary>
-        public static IDisposable AddConfigurationPaneContent(this ICommandPresentationContext context)
-            => context.AddGroup(null);
-    }
-
     /// <summary>Selection and edit helpers of the system diagram.</summary>
     public static class SystemDiagramCommandHelpers
     {
         /// <summary>The discovered contents among the selection.</summary>
         public static IEnumerable<ISystemModelContent> FindSelectedDiscoveryContents(this IEnumerable<IViewModel> selection)
-            => selection.Select(v => v.Model).Where(c => c is ModelContent content && content.IsDiscovered).ToList();
+            => selection.Select(v => v.Model.FindMatchingDiscoveryContent()).Where(c => c != null).ToList();
 
         /// <summary>Sets a value on content; on discovered content the edit goes to its resource.</summary>
         public static Task SetValueOnContentAsync<T>(this ISystemModelContent content, DynamicPropertySymbol<T> symbol, T value, DocumentEditSite site)

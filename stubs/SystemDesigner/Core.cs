@@ -4,6 +4,9 @@ using System.Collections.Generic;
 using System.ComponentModel.Composition;
 using System.Linq;
 using System.Threading.Tasks;
+using NationalInstruments.Composition;
+using NationalInstruments.Design;
+using NationalInstruments.Shell;
 
 namespace NationalInstruments.Composition
 {
@@ -63,14 +66,30 @@ namespace NationalInstruments.Core
         public const string WindowsKeyword = "Windows";
     }
 
-    /// <summary>A command the host shows.</summary>
+    /// <summary>A command the host shows: it gives its state for the selection and runs on it.</summary>
     public interface ICommandEx
     {
+        /// <summary>The label.</summary>
+        string LabelTitle { get; }
+
+        /// <summary>The command's id.</summary>
+        string UniqueId { get; }
+
+        /// <summary>Puts the command's state for the selection (text, choices, chosen value) into the parameter.</summary>
+        void UpdateState(ICommandParameter parameter, IEnumerable<IViewModel> selection, ICompositionHost host, DocumentEditSite site);
+
+        /// <summary>Whether the command is enabled for the selection.</summary>
+        bool CanExecute(ICommandParameter parameter, IEnumerable<IViewModel> selection, ICompositionHost host, DocumentEditSite site);
+
+        /// <summary>Runs the command on the selection.</summary>
+        void Execute(ICommandParameter parameter, IEnumerable<IViewModel> selection, ICompositionHost host, DocumentEditSite site);
     }
 
     /// <summary>What the host passes a command when it runs or shows it.</summary>
     public interface ICommandParameter
     {
+        /// <summary>What running the command reported, if anything.</summary>
+        object Outcome { get; set; }
     }
 
     /// <summary>How a command is shown.</summary>
@@ -81,6 +100,9 @@ namespace NationalInstruments.Core
     /// <summary>Records the configuration pane as the plug-in builds it.</summary>
     public interface ICommandPresentationContext
     {
+        /// <summary>Opens the configuration pane's content; disposing closes it.</summary>
+        IDisposable AddConfigurationPaneContent();
+
         /// <summary>Adds a command to the current group.</summary>
         void Add(ICommandEx command);
 

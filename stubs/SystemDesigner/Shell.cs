@@ -15,6 +15,9 @@ namespace NationalInstruments.Design
         /// <summary>The content shown.</summary>
         NationalInstruments.SourceModel.ISystemModelContent Model { get; }
     }
+
+    /// <summary>The host's view of a selected content.</summary>
+    public sealed record ContentViewModel(NationalInstruments.SourceModel.ISystemModelContent Model) : IViewModel;
 }
 
 namespace NationalInstruments.Controls.Shell
@@ -50,6 +53,28 @@ namespace NationalInstruments.Shell
     {
         /// <summary>The chosen value.</summary>
         object Chosen { get; set; }
+
+        /// <summary>The values offered, each with its text.</summary>
+        IReadOnlyList<(object Value, string Text)> Choices { get; set; }
+    }
+
+    /// <summary>The host's parameter of a command in the configuration pane: its text, choices, chosen value, enabled state.</summary>
+    public sealed class CommandParameter : ITextCommandParameter, IChoiceCommandParameter
+    {
+        /// <inheritdoc />
+        public string Text { get; set; }
+
+        /// <inheritdoc />
+        public object Chosen { get; set; }
+
+        /// <inheritdoc />
+        public IReadOnlyList<(object Value, string Text)> Choices { get; set; }
+
+        /// <summary>Whether the command is enabled.</summary>
+        public bool IsEnabled { get; set; }
+
+        /// <inheritdoc />
+        public object Outcome { get; set; }
     }
 
     /// <summary>Sets the text of text parameters.</summary>
@@ -121,6 +146,19 @@ namespace NationalInstruments.Shell
 
         /// <summary>The command's order.</summary>
         public double Weight { get; set; }
+
+        /// <inheritdoc />
+        public virtual void UpdateState(ICommandParameter parameter, IEnumerable<IViewModel> selection, ICompositionHost host, DocumentEditSite site)
+        {
+        }
+
+        /// <inheritdoc />
+        public virtual bool CanExecute(ICommandParameter parameter, IEnumerable<IViewModel> selection, ICompositionHost host, DocumentEditSite site) => false;
+
+        /// <inheritdoc />
+        public virtual void Execute(ICommandParameter parameter, IEnumerable<IViewModel> selection, ICompositionHost host, DocumentEditSite site)
+        {
+        }
     }
 
     /// <summary>A command over the selection that calls its delegates.</summary>
@@ -138,12 +176,12 @@ namespace NationalInstruments.Shell
             _canExecute = canExecute;
         }
 
-        /// <summary>Whether the command can run on the selection.</summary>
-        public bool CanExecute(ICommandParameter parameter, IEnumerable<IViewModel> selection, ICompositionHost host, DocumentEditSite site)
+        /// <inheritdoc />
+        public override bool CanExecute(ICommandParameter parameter, IEnumerable<IViewModel> selection, ICompositionHost host, DocumentEditSite site)
             => _canExecute(parameter, selection, host, site);
 
-        /// <summary>Runs the command on the selection.</summary>
-        public void Execute(ICommandParameter parameter, IEnumerable<IViewModel> selection, ICompositionHost host, DocumentEditSite site)
+        /// <inheritdoc />
+        public override void Execute(ICommandParameter parameter, IEnumerable<IViewModel> selection, ICompositionHost host, DocumentEditSite site)
             => _execute(parameter, selection, host, site);
     }
 }
