@@ -6,35 +6,13 @@ using NationalInstruments.SystemDiagram.Design;
 using NationalInstruments.SystemManagement;
 using NationalInstruments.Xnet.SystemDesign.SystemModel;
 using Xunit;
+using static XnetPlugin.Tests.Plugin;
 
 namespace XnetPlugin.Tests
 {
     /// <summary>Discovery, resource status and sync of XNET hardware through the host's in-memory System API (J3-J6).</summary>
     public class LiveSystemTests
     {
-        // The plug-in's XnetCustomTags ids (the dongle id shares the transceiver cable type's).
-        private const int Dongle = 167813120, InterfaceList = 167804928, PortNumber = 16822272, TransceiverType = 167792641,
-            Protocol = 167796737, PortMode = 167833600, PhyState = 167837696, Mac = 167841792, Ip = 167854080, AdapterName = 167858176,
-            AdapterDescription = 167862272, LinkSpeedConfigured = 167866368, LinkSpeed = 167874560, Blink = 167817216,
-            Moderation = 167878656, Jumbo = 167903232, SleepConfigured = 167907328, Sleep = 167911424, PhyPower = 167915520;
-
-        private static PropertyBag Bag(params (int Id, object Value)[] values)
-        {
-            var bag = new PropertyBag();
-            foreach (var (id, value) in values)
-            {
-                bag[new AttributeTag(id)] = new SysProperty(value);
-            }
-            return bag;
-        }
-
-        private static PropertyBag Identified(int bus, int product)
-            => Bag((AttributeTag.BusType.Id, bus), (AttributeTag.VendorId.Id, 4243), (AttributeTag.ProductId.Id, product));
-
-        private static PropertyBag StaticPort(int slot, params (int, object)[] values)
-            => Bag(values.Append((Dongle, 13u)).Append((AttributeTag.SlotNumber.Id, slot)).ToArray());
-
-        private static object Value(SystemApiResource resource, int id) => resource.Bag.GetPropertyOrDefault(new AttributeTag(id), null)?.Value;
 
         /// <summary>A PXIe-8623 (four Automotive Ethernet ports) and a static port resource under it, discovered locally.</summary>
         private static (SystemDesignerHost Host, SystemApiResource Port, ModelContent Content) DiscoverEthernetPort(params (int, object)[] values)
@@ -144,10 +122,6 @@ namespace XnetPlugin.Tests
             Assert.Equal(1u, Value(port, PortMode));
             Assert.Null(Value(port, PhyState));
             Assert.Equal(2, Value(port, PortNumber));
-            content.SetValueOnContentAsync(XnetSymbols.BlinkPort, true, null);
-            Assert.Equal(1u, Value(port, Blink));
-            content.SetValueOnContentAsync(XnetSymbols.BlinkPort, false, null);
-            Assert.Equal(0u, Value(port, Blink));
         }
 
         [Fact]

@@ -3,45 +3,44 @@ using System.Linq;
 using NationalInstruments.Core;
 using NationalInstruments.Shell;
 using NationalInstruments.SourceModel;
+using NationalInstruments.SystemApi;
 using NationalInstruments.SystemDesigner;
 using NationalInstruments.SystemDiagram.Design;
 using NationalInstruments.SystemManagement;
-using NationalInstruments.SystemModel;
 using NationalInstruments.Xnet.SystemDesign.SystemDiagram;
 using NationalInstruments.Xnet.SystemDesign.SystemModel;
 using Xunit;
+using static XnetPlugin.Tests.Plugin;
 
 namespace XnetPlugin.Tests
 {
+    /// <summary>J7-J9: the configuration pane, Blink Port and the tool launchers, on discovered XNET hardware.</summary>
     public class PaneTests
     {
         private readonly SystemDesignerHost _host = Plugin.Compose();
 
-        private static ModelContent Discovered(ModelContent root)
-        {
-            foreach (ModelContent content in root.SelfAndDescendantContent)
-            {
-                content.IsDiscovered = true;
-            }
-            return root;
-        }
-
         private static ICommandEx[] Commands(PaneEntry group) => group.Entries.Select(e => e.Command).ToArray();
 
-        private ModelContent CanPort(string alias = "CAN1")
+        /// <summary>Discovers a PXI/PCI module by its product id with a static port resource in the given slot.</summary>
+        private (ModelContent Content, SystemApiResource Resource) DiscoverPort(int product, ModelContent system = null, params (int, object)[] values)
         {
-            var port = Discovered(_host.Build("NIPCI8512_2"))["CANHSPort1"];
-            port.SetValue(DiscoverySymbols.HardwareAlias, alias);
-            port.SetValue<System.Collections.Generic.IReadOnlyList<string>>(XnetSymbols.InterfaceList, new[] { "CAN1", "CAN2" });
-            port.SetValue(XnetSymbols.Protocol, CommunicationsProtocol.CAN);
+            var api = new SystemApiBackEnd();
+            var port = api.AddResource("xnet", StaticPort(1, values), api.AddResource("xnet", Identified(1, product)));
+            _host.Discover(api, system);
+            return (_host.GetContentForResource(port), port);
+        }
+
+        private ModelContent CanPort(string alias = "CAN1", ModelContent system = null)
+        {
+            var port = DiscoverPort(29625, system, (InterfaceList, "CAN1,CAN2"), (Protocol, 0u)).Content;
+            if (alias != null)
+            {
+                port.SetValue(DiscoverySymbols.HardwareAlias, alias);
+            }
             return port;
         }
 
-        private ModelContent AePort(string item = "NIPXIe8523", bool discovered = true)
-        {
-            var device = _host.Build(item);
-            return (discovered ? Discovered(device) : device)["AEPort1"];
-        }
+        private ModelContent AePort(int product = 0x7A58) => DiscoverPort(product).Content;
 
         [Fact]
         public void J7_XnetPortPane_HoldsIdentityBlinkAndAdvancedCommandsWithDiscoveredValues()
@@ -71,8 +70,10 @@ namespace XnetPlugin.Tests
         [Fact]
         public void DonglePane_DropsDeviceCommandsAndShowsCableType()
         {
-            var cable = Discovered(_host.Build("CANHS_TRC8542_TransceiverCable"));
-            cable.SetValue(XnetSymbols.PortTransceiverCableType, PortTransceiverCableType.HighSpeedCAN);
+            var api = new SystemApiBackEnd();
+            var resource = api.AddResource("xnet", Bag((Dongle, 2u)));
+            _host.Discover(api);
+            var cable = _host.GetContentForResource(resource);
 
             Assert.Equal(new[] { XnetCommands.PortNumber, XnetCommands.Protocol, XnetCommands.TransceiverCableType, XnetCommands.PortName },
                 Commands(_host.BuildConfigurationPane(cable)[IdentityCommands.Group]));
@@ -88,8 +89,8 @@ namespace XnetPlugin.Tests
                 Assert.NotNull(pane[command]);
             }
             Assert.Same(ChoiceComboBoxFactory.ForConfigurationPane, pane[XnetCommands.LinkSpeedConfigured].VisualFactory);
-            Assert.Null(_host.BuildConfigurationPane(AePort("NIPXIe8623"))[XnetCommands.PhyState]);
-            Assert.Same(StaticTextFactory.ForConfigurationPane, _host.BuildConfigurationPane(AePort(discovered: false))[XnetCommands.PortMode].VisualFactory);
+            Assert.Null(_host.BuildConfigurationPane(AePort(0x7AC6))[XnetCommands.PhyState]);
+            Assert.Same(StaticTextFactory.ForConfigurationPane, _host.BuildConfigurationPane(_host.Build("NIPXIe8523")["AEPort1"])[XnetCommands.PortMode].VisualFactory);
         }
 
         [Theory]
@@ -114,20 +115,23 @@ namespace XnetPlugin.Tests
         [Fact]
         public void ChoosingPortMode_EditsTheSymbol_OnlyOnDiscoveredContent()
         {
-            var port = AePort();
+            var (port, resource) = DiscoverPort(0x7A58);
             Assert.True(_host.ExecuteCommand(XnetCommands.PortMode, port, new CommandParameter { Chosen = EthernetPortMode.Tap }));
             Assert.Equal("Tap", _host.GetCommandState(XnetCommands.PortMode, port).Text);
-            Assert.False(_host.ExecuteCommand(XnetCommands.PortMode, AePort(discovered: false), new CommandParameter { Chosen = EthernetPortMode.Tap }));
+            Assert.Equal(1u, Value(resource, PortMode));
+            Assert.False(_host.ExecuteCommand(XnetCommands.PortMode, _host.Build("NIPXIe8523")["AEPort1"], new CommandParameter { Chosen = EthernetPortMode.Tap }));
         }
 
         [Fact]
         public void J8_BlinkPortOnThenOff_SetsBlinkPort_NotWithoutDeployableSelection()
         {
-            var port = CanPort();
+            var (port, resource) = DiscoverPort(29625);
             Assert.True(_host.ExecuteCommand(BlinkPortCommands.BlinkPortOn, port, new CommandParameter()));
             Assert.True(port.TryGetValue(XnetSymbols.BlinkPort, out var on) && on);
+            Assert.Equal(1u, Value(resource, Blink));
             Assert.True(_host.ExecuteCommand(BlinkPortCommands.BlinkPortOff, port, new CommandParameter()));
             Assert.True(port.TryGetValue(XnetSymbols.BlinkPort, out var off) && !off);
+            Assert.Equal(0u, Value(resource, Blink));
 
             foreach (var command in new[] { BlinkPortCommands.BlinkPortOn, BlinkPortCommands.BlinkPortOff })
             {
@@ -144,21 +148,7 @@ namespace XnetPlugin.Tests
         [InlineData(false, null, null, "")]
         public void J9_LaunchBusMonitor_GetsTargetAndAlias_ReportsNotInstalled(bool remote, string targetAlias, string portAlias, string arguments)
         {
-            var port = CanPort(portAlias);
-            if (portAlias == null)
-            {
-                port.ClearValue(DiscoverySymbols.HardwareAlias);
-            }
-            if (remote)
-            {
-                var target = new ModelContent(new DeviceKind(), "rt", "RT", null, _host) { IsRemoteSystem = true };
-                target.SetValue(DiscoverySymbols.ConnectionHostname, "rt.local");
-                if (targetAlias != null)
-                {
-                    target.SetValue(DiscoverySymbols.HardwareAlias, targetAlias);
-                }
-                target.AddChild(port.ParentContent);
-            }
+            var port = CanPort(portAlias, remote ? _host.CreateRemoteSystem("rt.local", targetAlias) : null);
             var parameter = new CommandParameter();
 
             Assert.True(_host.ExecuteCommand(XnetCommands.LaunchBusMonitor, port, parameter));
