@@ -137,13 +137,7 @@ namespace NationalInstruments.SourceModel
         public void SetValue<T>(DynamicPropertySymbol<T> symbol, T value) => SetValueObject(symbol, value);
 
         /// <summary>Sets a symbol's value as an object.</summary>
-        public virtual void SetValueObject(DynamicPropertySymbol symbol, object value) => _values[symbol.Name] = value;
-
-        /// <summary>Removes a symbol's value.</summary>
-        public void ClearValue(DynamicPropertySymbol symbol) => _values.Remove(symbol.Name);
-
-        /// <summary>Gets a symbol's value as an object; false when none is set.</summary>
-        public bool TryGetValueObject(DynamicPropertySymbol symbol, out object value) => _values.TryGetValue(symbol.Name, out value);
+        public void SetValueObject(DynamicPropertySymbol symbol, object value) => _values[symbol.Name] = value;
 
         /// <inheritdoc />
         public IElementMetadata GetMetadata() => Metadata;

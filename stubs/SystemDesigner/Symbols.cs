@@ -14,12 +14,6 @@ namespace NationalInstruments.SourceModel
         /// <summary>The symbol's name.</summary>
         public XName Name { get; }
 
-        /// <summary>The type of the symbol's values.</summary>
-        public abstract Type ValueType { get; }
-
-        /// <summary>The value content has when none is set, as an object.</summary>
-        public abstract object DefaultValueObject { get; }
-
         /// <summary>Whether the value is saved with the content.</summary>
         public bool IsPersistent { get; internal set; } = true;
 
@@ -46,12 +40,6 @@ namespace NationalInstruments.SourceModel
 
         /// <summary>The value content has when none is set.</summary>
         public T DefaultValue { get; internal set; }
-
-        /// <inheritdoc />
-        public override Type ValueType => typeof(T);
-
-        /// <inheritdoc />
-        public override object DefaultValueObject => DefaultValue;
     }
 
     /// <summary>Fluent builder of a symbol.</summary>
