@@ -31,10 +31,11 @@ namespace XnetPlugin.Tests
             port.SetValue(XnetEthernetSymbols.LinkSpeedConfigured, EthernetLinkSpeed.OneHundredMegabitsPerSecond);
             port.SetValue(XnetEthernetSymbols.InterruptModeration, EthernetInterruptModerationType.High);
             port.SetValue(XnetEthernetSymbols.JumboFrames, EthernetJumboFrameState.Disabled);
+            port.SetValue(XnetEthernetSymbols.SleepCapabilityConfigured, EthernetSleepCapability.Enabled);
             port.SetValue(XnetEthernetSymbols.IpV4Address, "10.0.0.2");
 
             var saved = host.SaveContent(port);
-            Assert.Equal(new[] { "tap", "100 Mb/s", "high", "disabled" }, saved.Elements().Select(e => e.Value));
+            Assert.Equal(new[] { "tap", "100 Mb/s", "high", "disabled", "Enabled" }, saved.Elements().Select(e => e.Value));
             Assert.Equal("AEPort1", (string)saved.Attribute("Name"));
 
             var loaded = host.Build("NIPXIe8523")["AEPort1"];
@@ -43,6 +44,7 @@ namespace XnetPlugin.Tests
             Assert.Equal(EthernetLinkSpeed.OneHundredMegabitsPerSecond, loaded.GetValueOrProvidedSymbolDefault(XnetEthernetSymbols.LinkSpeedConfigured));
             Assert.Equal(EthernetInterruptModerationType.High, loaded.GetValueOrProvidedSymbolDefault(XnetEthernetSymbols.InterruptModeration));
             Assert.Equal(EthernetJumboFrameState.Disabled, loaded.GetValueOrProvidedSymbolDefault(XnetEthernetSymbols.JumboFrames));
+            Assert.Equal(EthernetSleepCapability.Enabled, loaded.GetValueOrProvidedSymbolDefault(XnetEthernetSymbols.SleepCapabilityConfigured));
             Assert.False(loaded.TryGetValue(XnetEthernetSymbols.IpV4Address, out _));
         }
 

@@ -370,7 +370,7 @@ namespace NationalInstruments.Xnet.SystemDesign.SystemModel
         [Description("")]
         [InvariantName("Enabled")]
         [PropertyManagerName(nameof(Resources.SleepCapabilityEnabled), typeof(Resources))]
-        [XmlValue("Unknown")]
+        [XmlValue("Enabled")]
         Enabled
     }
 
