@@ -7,7 +7,7 @@ using Xunit;
 
 namespace XnetPlugin.Tests
 {
-    /// <summary>J12: namespace schemas and the save and load of persistent symbols.</summary>
+    /// <summary>Namespace schemas and the save and load of persistent symbols.</summary>
     public class PersistenceTests
     {
         [Fact]
@@ -16,8 +16,8 @@ namespace XnetPlugin.Tests
             var schemas = Plugin.Compose().Container.GetExportedValues<NamespaceSchema>().OrderBy(s => s.NamespaceName).ToList();
             Assert.Equal(new[]
             {
+                ("http://www.ni.com/XNET.SystemDesigner.Plugin/SystemDiagram", Plugin.Strings.GetString("XNETSystemDesignerPluginSystemDiagramFeatureName")),
                 ("http://www.ni.com/XNET.SystemDesigner.Plugin/SystemModel", Plugin.Strings.GetString("XNETSystemDesignerPluginSystemModelFeatureName")),
-                ("http://www.vendor.example/XNET.SystemDesigner.Plugin/SystemDiagram", Plugin.Strings.GetString("XNETSystemDesignerPluginSystemDiagramFeatureName")),
             }, schemas.Select(s => (s.NamespaceName, s.FeatureSetName)));
             Assert.All(schemas, s => Assert.Equal(("5.1.0f0", "5.1.0f0".Parse()), (s.Version.ToString(), s.OldestCompatibleVersion)));
         }

@@ -13,6 +13,6 @@ namespace NationalInstruments.Xnet.SystemDesign.SystemDiagram
     public class XNETXNETDesktopPalettePaletteCategory : IPaletteCategoryExport
     {
         /// <summary>The XML name for this model object</summary>
-        public static readonly XName Name = XName.Get("XNETDesktopPalette", "http://www.vendor.example/XNET.SystemDesigner.Plugin/SystemModel");
+        public static readonly XName Name = XName.Get("XNETDesktopPalette", "http://www.ni.com/XNET.SystemDesigner.Plugin/SystemModel");
     }
 }

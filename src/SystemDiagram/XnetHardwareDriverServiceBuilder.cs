@@ -9,7 +9,7 @@ namespace NationalInstruments.Xnet.SystemDesign.SystemDiagram
     ///     The XnetHardwareDriverServiceBuilder registers the required XNET driver software service for the XNET hardware and connector kinds.
     /// </summary>
     [PartCreationPolicy(CreationPolicy.Shared)]
-    [ProcessServiceBuilder("http://www.vendor.example/XNET.SystemDesigner.Plugin/SystemModel")]
+    [ProcessServiceBuilder("http://www.ni.com/XNET.SystemDesigner.Plugin/SystemModel")]
     public class XnetHardwareDriverServiceBuilder : IProcessServiceBuilder
     {
         /// <inheritdoc />

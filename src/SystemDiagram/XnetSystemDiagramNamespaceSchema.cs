@@ -19,7 +19,7 @@ namespace NationalInstruments.Xnet.SystemDesign.SystemDiagram
         /// <summary>
         ///     The namespace of the XnetSystemDiagramNamespaceSchema.
         /// </summary>
-        public const string ParsableNamespaceName = "http://www.vendor.example/XNET.SystemDesigner.Plugin/SystemDiagram";
+        public const string ParsableNamespaceName = "http://www.ni.com/XNET.SystemDesigner.Plugin/SystemDiagram";
         
         private const string CurrentVersion = "5.1.0f0";
 

@@ -13,7 +13,7 @@ namespace NationalInstruments.Xnet.SystemDesign.SystemModel
 		/// </summary>
 		public SubD9PortKind() { }
 		    
-        public static new readonly NationalInstruments.SourceModel.KindName Name = NationalInstruments.SourceModel.KindName.Get("XNET.SubD9Port", "http://www.vendor.example/XNET.SystemDesigner.Plugin/SystemModel");
+        public static new readonly NationalInstruments.SourceModel.KindName Name = NationalInstruments.SourceModel.KindName.Get("XNET.SubD9Port", "http://www.ni.com/XNET.SystemDesigner.Plugin/SystemModel");
 	}
     
     /// <summary>
@@ -32,6 +32,6 @@ namespace NationalInstruments.Xnet.SystemDesign.SystemModel
         /// <summary>
         /// Schema name of the Automotive Ethernet Kind
         /// </summary>
-        public static new readonly KindName Name = KindName.Get("XNET.AutomotiveEthernetPort", "http://www.vendor.example/XNET.SystemDesigner.Plugin/SystemModel");
+        public static new readonly KindName Name = KindName.Get("XNET.AutomotiveEthernetPort", "http://www.ni.com/XNET.SystemDesigner.Plugin/SystemModel");
     }
 }

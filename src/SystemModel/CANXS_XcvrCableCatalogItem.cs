@@ -22,6 +22,6 @@ namespace NationalInstruments.Xnet.SystemDesign.SystemModel
 		/// <summary>
 		/// XNAME.CANXS_XcvrCable
 		/// </summary>
-		public static readonly XName Name = XName.Get("CANXS_XcvrCable", @"http://www.vendor.example/XNET.SystemDesigner.Plugin/SystemModel");
+		public static readonly XName Name = XName.Get("CANXS_XcvrCable", @"http://www.ni.com/XNET.SystemDesigner.Plugin/SystemModel");
 	}
 }

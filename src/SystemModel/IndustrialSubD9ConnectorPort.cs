@@ -17,6 +17,6 @@ namespace NationalInstruments.Xnet.SystemDesign.SystemModel
         /// <summary>
         /// The name of the IndustrialSubD9ConnectorPortKind.
         /// </summary>
-        public new static readonly KindName Name = KindName.Get("XNET.IndustrialSubD9Port", "http://www.vendor.example/XNET.SystemDesigner.Plugin/SystemModel");
+        public new static readonly KindName Name = KindName.Get("XNET.IndustrialSubD9Port", "http://www.ni.com/XNET.SystemDesigner.Plugin/SystemModel");
     }
 }

@@ -21,6 +21,6 @@ namespace NationalInstruments.Xnet.SystemDesign.SystemModel
 		/// <summary>
 		/// XNAME.LIN_XcvrCable
 		/// </summary>
-		public static readonly XName Name = XName.Get("LIN_XcvrCable", @"http://www.vendor.example/XNET.SystemDesigner.Plugin/SystemModel");
+		public static readonly XName Name = XName.Get("LIN_XcvrCable", @"http://www.ni.com/XNET.SystemDesigner.Plugin/SystemModel");
 	}
 }

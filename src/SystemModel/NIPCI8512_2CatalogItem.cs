@@ -20,7 +20,7 @@ namespace NationalInstruments.Xnet.SystemDesign.SystemModel
         /// <summary>
         /// The name of the NIPCI8512_2CatalogItem.
         /// </summary>
-        public static readonly XName Name = XName.Get("NIPCI8512_2", "http://www.vendor.example/XNET.SystemDesigner.Plugin/SystemModel");
+        public static readonly XName Name = XName.Get("NIPCI8512_2", "http://www.ni.com/XNET.SystemDesigner.Plugin/SystemModel");
 
         /// <summary>
         /// Builds the catalog item.

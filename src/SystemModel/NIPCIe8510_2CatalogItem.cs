@@ -20,7 +20,7 @@ namespace NationalInstruments.Xnet.SystemDesign.SystemModel
         /// <summary>
         /// The name of the NIPCIe8510_2CatalogItem.
         /// </summary>
-        public static readonly XName Name = XName.Get("NIPCIe8510_2", "http://www.vendor.example/XNET.SystemDesigner.Plugin/SystemModel");
+        public static readonly XName Name = XName.Get("NIPCIe8510_2", "http://www.ni.com/XNET.SystemDesigner.Plugin/SystemModel");
 
         /// <summary>
         /// Builds the catalog item.

@@ -18,6 +18,6 @@ namespace NationalInstruments.Xnet.SystemDesign.SystemModel
         /// <summary>
         /// The name of the SubD9ConnectorKind.
         /// </summary>
-        public new static readonly KindName Name = KindName.Get("XNET.SubD9Connector", "http://www.vendor.example/XNET.SystemDesigner.Plugin/SystemModel");
+        public new static readonly KindName Name = KindName.Get("XNET.SubD9Connector", "http://www.ni.com/XNET.SystemDesigner.Plugin/SystemModel");
     }
 }

@@ -13,6 +13,6 @@ namespace NationalInstruments.Xnet.SystemDesign.SystemModel
         /// <summary>
         /// The name of the SubD9ConnectorPortKind.
         /// </summary>
-        public new static readonly KindName Name = KindName.Get("XNET.SubD9Port", "http://www.vendor.example/XNET.SystemDesigner.Plugin/SystemModel");
+        public new static readonly KindName Name = KindName.Get("XNET.SubD9Port", "http://www.ni.com/XNET.SystemDesigner.Plugin/SystemModel");
     }
 }

@@ -18,6 +18,6 @@ namespace NationalInstruments.Xnet.SystemDesign.SystemModel
         /// <summary>
         /// The name of the XNETcSeriesModule kind.
         /// </summary>
-        public new static readonly KindName Name = KindName.Get("XNET.XNETcSeriesModule", "http://www.vendor.example/XNET.SystemDesigner.Plugin/SystemModel");
+        public new static readonly KindName Name = KindName.Get("XNET.XNETcSeriesModule", "http://www.ni.com/XNET.SystemDesigner.Plugin/SystemModel");
     }
 }

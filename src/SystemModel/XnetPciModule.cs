@@ -19,6 +19,6 @@ namespace NationalInstruments.Xnet.SystemDesign.SystemModel
         /// <summary>
         /// The name of the XnetPciModuleKind.
         /// </summary>
-        public new static readonly KindName Name = KindName.Get("XNET.XNETPCIModule", "http://www.vendor.example/XNET.SystemDesigner.Plugin/SystemModel");
+        public new static readonly KindName Name = KindName.Get("XNET.XNETPCIModule", "http://www.ni.com/XNET.SystemDesigner.Plugin/SystemModel");
     }
 }

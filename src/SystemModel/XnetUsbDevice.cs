@@ -14,6 +14,6 @@ namespace NationalInstruments.Xnet.SystemDesign.SystemModel
         /// <summary>
         /// The name of the XnetUsbDeviceKind.
         /// </summary>
-        public new static readonly KindName Name = KindName.Get("XNET.XNETUSBDevice", "http://www.vendor.example/XNET.SystemDesigner.Plugin/SystemModel");
+        public new static readonly KindName Name = KindName.Get("XNET.XNETUSBDevice", "http://www.ni.com/XNET.SystemDesigner.Plugin/SystemModel");
     }
 }
