@@ -9,7 +9,7 @@ using Xunit;
 
 namespace XnetPlugin.Tests
 {
-    /// <summary>J1: the hardware catalog.</summary>
+    /// <summary>The hardware catalog.</summary>
     public class CatalogTests
     {
         private readonly NationalInstruments.SystemDesigner.SystemDesignerHost _host = Plugin.Compose();

@@ -10,7 +10,7 @@ using static XnetPlugin.Tests.Plugin;
 
 namespace XnetPlugin.Tests
 {
-    /// <summary>Discovery, resource status and sync of XNET hardware through the host's in-memory System API (J3-J6).</summary>
+    /// <summary>Discovery, resource status and sync of XNET hardware through the host's in-memory System API.</summary>
     public class LiveSystemTests
     {
 

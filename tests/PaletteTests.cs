@@ -9,7 +9,7 @@ using Xunit;
 
 namespace XnetPlugin.Tests
 {
-    /// <summary>J2: the palette.</summary>
+    /// <summary>The palette.</summary>
     public class PaletteTests
     {
         private readonly IReadOnlyList<PaletteEntry> _palette = Plugin.Compose().BuildPalette();

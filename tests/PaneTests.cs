@@ -14,7 +14,7 @@ using static XnetPlugin.Tests.Plugin;
 
 namespace XnetPlugin.Tests
 {
-    /// <summary>J7-J9: the configuration pane, Blink Port and the tool launchers, on discovered XNET hardware.</summary>
+    /// <summary>The configuration pane, Blink Port and the tool launchers, on discovered XNET hardware.</summary>
     public class PaneTests
     {
         private readonly SystemDesignerHost _host = Plugin.Compose();

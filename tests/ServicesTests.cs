@@ -6,7 +6,7 @@ using Xunit;
 
 namespace XnetPlugin.Tests
 {
-    /// <summary>J10, J11: alias rules and labels, driver packages, deployment, simulation, firmware, physical connections.</summary>
+    /// <summary>Alias rules and labels, driver packages, deployment, simulation, firmware, physical connections.</summary>
     public class ServicesTests
     {
         [Fact]
