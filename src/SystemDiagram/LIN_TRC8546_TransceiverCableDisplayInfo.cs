@@ -3,7 +3,7 @@ using NationalInstruments.Design;
 using NationalInstruments.SourceModel;
 using NationalInstruments.SystemDiagram.SourceModel;
 using NationalInstruments.Xnet.SystemDesign.SystemModel;
-using A = NationalInstruments.MetaDiagram.SourceModel;
+using MetaDiagramSourceModel = NationalInstruments.MetaDiagram.SourceModel;
 
 namespace NationalInstruments.Xnet.SystemDesign.SystemDiagram
 {
@@ -19,7 +19,7 @@ namespace NationalInstruments.Xnet.SystemDesign.SystemDiagram
         SearchIconPath = "pack://application:,,,/NationalInstruments.Xnet.SystemDesign.Plugin;component/Resources/NineGridImages/XNETModule_16x16.xml",
         PartsViewIconPath = "pack://application:,,,/NationalInstruments.Xnet.SystemDesign.Plugin;component/Resources/NineGridImages/XNETModule_16x16.xml",
         IconViewIconPath = "pack://application:,,,/NationalInstruments.Xnet.SystemDesign.Plugin;component/Resources/NineGridImages/XNETModule_16x16.xml")]
-    [A.WithContextHelpMetadata("TRC-8546", "Model")]
+    [MetaDiagramSourceModel.WithContextHelpMetadata("TRC-8546", "Model")]
     public class LIN_TRC8546_TransceiverCableDisplayInfo : ICatalogMetadataAddendum<LIN_TRC8546_TransceiverCableCatalogItem>
     {
     }

@@ -3,7 +3,7 @@ using NationalInstruments.Design;
 using NationalInstruments.SourceModel;
 using NationalInstruments.SystemDiagram.SourceModel;
 using NationalInstruments.Xnet.SystemDesign.SystemModel;
-using A = NationalInstruments.MetaDiagram.SourceModel;
+using MetaDiagramSourceModel = NationalInstruments.MetaDiagram.SourceModel;
 
 namespace NationalInstruments.Xnet.SystemDesign.SystemDiagram
 {
@@ -18,7 +18,7 @@ namespace NationalInstruments.Xnet.SystemDesign.SystemDiagram
         SearchIconPath = "pack://application:,,,/NationalInstruments.Xnet.SystemDesign.Plugin;component/Resources/NineGridImages/XNETModule_16x16.xml",
         PartsViewIconPath = "pack://application:,,,/NationalInstruments.Xnet.SystemDesign.Plugin;component/Resources/NineGridImages/XNETModule_16x16.xml",
         IconViewIconPath = "pack://application:,,,/NationalInstruments.Xnet.SystemDesign.Plugin;component/Resources/NineGridImages/XNETModule_16x16.xml")]
-    [A.WithContextHelpMetadata("NI-9860", "Model")]
+    [MetaDiagramSourceModel.WithContextHelpMetadata("NI-9860", "Model")]
     public class NI9860DisplayInfo : ICatalogMetadataAddendum<NI9860CatalogItem>
     {
     }

@@ -6,7 +6,7 @@ using NationalInstruments.Xnet.SystemDesign.Resources;
 using NationalInstruments.Xnet.SystemDesign.SystemModel;
 using NationalInstruments.SystemDiagram.Design;
 using NationalInstruments.SystemDiagram.Design.CommandDefinitions;
-using A = NationalInstruments.SystemDiagram.Design;
+using SystemDiagramDesign = NationalInstruments.SystemDiagram.Design;
 
 namespace NationalInstruments.Xnet.SystemDesign.SystemDiagram
 {

@@ -4,7 +4,7 @@ using NationalInstruments.Shell;
 using NationalInstruments.SourceModel;
 using NationalInstruments.SystemDiagram.Design;
 using NationalInstruments.SystemDiagram.Design.CommandDefinitions;
-using A = NationalInstruments.SystemDiagram.Design;
+using SystemDiagramDesign = NationalInstruments.SystemDiagram.Design;
 
 namespace NationalInstruments.Xnet.SystemDesign.SystemDiagram
 {
@@ -21,9 +21,9 @@ namespace NationalInstruments.Xnet.SystemDesign.SystemDiagram
                     BlinkPortCommands.AddBlinkPortCommands(context);
                 }
 
-                using (context.AddGroup(A.AdvancedCommands.Group))
+                using (context.AddGroup(SystemDiagramDesign.AdvancedCommands.Group))
                 {
-                    context.Add(A.AdvancedCommands.FindInLiveSystem);
+                    context.Add(SystemDiagramDesign.AdvancedCommands.FindInLiveSystem);
                     context.Add(XnetCommands.LaunchBusMonitor);
                 }
             }

@@ -7,7 +7,7 @@ using NationalInstruments.SourceModel;
 using NationalInstruments.Xnet.SystemDesign.SystemModel;
 using NationalInstruments.SystemDiagram.Design;
 using NationalInstruments.SystemDiagram.SourceModel;
-using A = NationalInstruments.SystemDiagram.Design;
+using SystemDiagramDesign = NationalInstruments.SystemDiagram.Design;
 using LocalizedStrings = NationalInstruments.Xnet.SystemDesign.Resources.LocalizedStrings;
 
 namespace NationalInstruments.Xnet.SystemDesign.SystemDiagram
