@@ -26,103 +26,103 @@ namespace NationalInstruments.Xnet.SystemDesign.SystemDiagram
 		/// Properties
 		///   Transceiver Type
 		/// </summary>
-		public const double TransceiverTypeWeight = 0.11;
+		public const double TransceiverTypeWeight = PortNameWeight + 0.01;
 
 		/// <summary>
 		/// Properties
 		///   Transceiver Cable Type
 		/// </summary>
-		public const double TransceiverCableTypeWeight = 0.12;
+		public const double TransceiverCableTypeWeight = TransceiverTypeWeight + 0.01;
 
 		/// <summary>
 		/// Properties
 		///   Port Number
 		/// </summary>
-		public const double PortNumberWeight = 0.13;
+		public const double PortNumberWeight = TransceiverCableTypeWeight + 0.01;
 
 		/// <summary>
 		/// Properties
 		///   Protocol
 		/// </summary>
-		public const double ProtocolWeight = 0.14;
+		public const double ProtocolWeight = PortNumberWeight + 0.01;
 
 		/// <summary>
 		/// Properties
 		///   Adapter Name
 		/// </summary>
-		public const double AdapterNameWeight = 0.15000000000000002;
+		public const double AdapterNameWeight = ProtocolWeight + 0.01;
 
 		/// <summary>
 		/// Properties
 		///   Adapter Description
 		/// </summary>
-		public const double AdapterDescriptionWeight = 0.16000000000000003;
+		public const double AdapterDescriptionWeight = AdapterNameWeight + 0.01;
 
 		/// <summary>
 		/// Properties
 		///   Mac Address
 		/// </summary>
-		public const double MacAddressWeight = 0.17000000000000004;
+		public const double MacAddressWeight = AdapterDescriptionWeight + 0.01;
 
 		/// <summary>
 		/// Properties
 		///   IP Address
 		/// </summary>
-		public const double IPAddressWeight = 0.18000000000000005;
+		public const double IPAddressWeight = MacAddressWeight + 0.01;
 
 		/// <summary>
 		/// Properties
 		///   Port Mode
 		/// </summary>
-		public const double PortModeWeight = 0.19000000000000006;
+		public const double PortModeWeight = IPAddressWeight + 0.01;
 
 		/// <summary>
 		/// Properties
 		///   Phy State
 		/// </summary>
-		public const double PhyStateWeight = 0.20000000000000007;
+		public const double PhyStateWeight = PortModeWeight + 0.01;
 
 		/// <summary>
 		/// Properties
 		///   Link Speed Configured
 		/// </summary>
-		public const double LinkSpeedConfiguredWeight = 0.21000000000000008;
+		public const double LinkSpeedConfiguredWeight = PhyStateWeight + 0.01;
 
 		/// <summary>
 		/// Properties
 		///   Link Speed
 		/// </summary>
-		public const double LinkSpeedWeight = 0.22000000000000008;
+		public const double LinkSpeedWeight = LinkSpeedConfiguredWeight + 0.01;
 
 		/// <summary>
 		/// Properties
 		///   Interrupt Moderation
 		/// </summary>
-		public const double InterruptModerationWeight = 0.2300000000000001;
+		public const double InterruptModerationWeight = LinkSpeedWeight + 0.01;
 
 		/// <summary>
 		/// Properties
 		///   Jumbo Frames
 		/// </summary>
-		public const double JumboFramesWeight = 0.2400000000000001;
+		public const double JumboFramesWeight = InterruptModerationWeight + 0.01;
 
 		/// <summary>
 		/// Properties
 		///   Preferred Sleep Capability
 		/// </summary>
-		public const double PreferredSleepCapabilityWeight = 0.2500000000000001;
+		public const double PreferredSleepCapabilityWeight = JumboFramesWeight + 0.01;
 
 		/// <summary>
 		/// Properties
 		///   Current Sleep Capability
 		/// </summary>
-		public const double CurrentSleepCapabilityWeight = 0.2600000000000001;
+		public const double CurrentSleepCapabilityWeight = PreferredSleepCapabilityWeight + 0.01;
 
 		/// <summary>
 		/// Properties
 		///   Phy Power Mode
 		/// </summary>
-		public const double PhyPowerModeWeight = 0.27000000000000013;
+		public const double PhyPowerModeWeight = CurrentSleepCapabilityWeight + 0.01;
 
 		/// <summary>
 		/// Actions
@@ -144,9 +144,9 @@ namespace NationalInstruments.Xnet.SystemDesign.SystemDiagram
 		internal static void UpdateCommandTextWithSymbol<TValue>(DynamicPropertySymbol<TValue> symbol, ICommandParameter parameter, IEnumerable<IViewModel> selection)
 		{
 			string commandText = LocalizedStrings.ValueNotAvailable;
-			var iSystemModelContent = SystemDiagramCommandHelpers.FindSelectedDiscoveryContents(selection).FirstOrDefault();
+			var selectedContent = SystemDiagramCommandHelpers.FindSelectedDiscoveryContents(selection).FirstOrDefault();
 			TValue value;
-			if (iSystemModelContent != null && iSystemModelContent.TryGetValue(symbol, out value))
+			if (selectedContent != null && selectedContent.TryGetValue(symbol, out value))
 			{
 				commandText = value.ToString();
 			}
@@ -158,9 +158,9 @@ namespace NationalInstruments.Xnet.SystemDesign.SystemDiagram
 			IChoiceCommandParameter choiceParameter = parameter as IChoiceCommandParameter;
 			if (choiceParameter != null)
 			{
-				var iSystemModelContent = SystemDiagramCommandHelpers.FindSelectedDiscoveryContents(selection).FirstOrDefault();
+				var selectedContent = SystemDiagramCommandHelpers.FindSelectedDiscoveryContents(selection).FirstOrDefault();
 				TValue value;
-				if (iSystemModelContent != null && iSystemModelContent.TryGetValue(symbol, out value))
+				if (selectedContent != null && selectedContent.TryGetValue(symbol, out value))
 				{
 					ChoiceCommandParameter.SetChosen(choiceParameter, value);
 				}
@@ -180,10 +180,10 @@ namespace NationalInstruments.Xnet.SystemDesign.SystemDiagram
 			var choiceParameter = parameter as IChoiceCommandParameter;
 			if (choiceParameter != null)
 			{
-				var iSystemModelContent = SystemDiagramCommandHelpers.FindSelectedDiscoveryContents(selection).FirstOrDefault();
-				if (iSystemModelContent != null)
+				var selectedContent = SystemDiagramCommandHelpers.FindSelectedDiscoveryContents(selection).FirstOrDefault();
+				if (selectedContent != null)
 				{
-					AsyncHelpers.IgnoreAwait(SystemDiagramCommandHelpers.SetValueOnContentAsync(iSystemModelContent, symbol, (TValue)choiceParameter.Chosen, site));
+					AsyncHelpers.IgnoreAwait(SystemDiagramCommandHelpers.SetValueOnContentAsync(selectedContent, symbol, (TValue)choiceParameter.Chosen, site));
 				}
 			}
 		}
