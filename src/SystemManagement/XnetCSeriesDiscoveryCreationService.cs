@@ -229,7 +229,7 @@ namespace NationalInstruments.Xnet.SystemDesign.SystemManagement
         {
             var connectorList = parentContent.SelfAndDescendantContent.OfKind<TConnectorKind>();
             var portNumber = (int)bag.GetPropertyOrDefault(AttributeTag.SlotNumber, 0);
-            var searchString = connectorList.HasExactly(1) ? $"Port" : $"Port{portNumber}";
+            var searchString = connectorList.HasExactly(1) ? "Port" : $"Port{portNumber}";
             var content = connectorList.FirstOrDefault(x => x.Name.Contains(searchString));
 
             if (content is not null)

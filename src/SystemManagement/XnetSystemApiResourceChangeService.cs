@@ -68,8 +68,7 @@ namespace NationalInstruments.Xnet.SystemDesign.SystemManagement
             if (content.IsKind<ConnectorKind>() &&
                 !bag.ContainsProperty(XnetCustomTags.PortNumber))
             {
-                var contentKind = content.Kind;
-                var portNumber = content.Parent.Subprocesses.OfKind(contentKind).IndexOf(content);
+                var portNumber = content.Parent.Subprocesses.OfKind(content.Kind).IndexOf(content);
                 bag[XnetCustomTags.PortNumber] = portNumber + 1;
             }
         }
