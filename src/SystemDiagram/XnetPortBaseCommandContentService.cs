@@ -14,7 +14,7 @@ namespace NationalInstruments.Xnet.SystemDesign.SystemDiagram
     internal class XnetPortBaseCommandContentService : CommandContentService
     {
         private const int HighSpeedCANTransceiverCableProductId = 2;
-        private const int LowSpeedCANTransceiverCableProductId = 4;
+        private const int SoftwareSelectableCANTransceiverCableProductId = 4;
 
         protected override void CreateConfigurationPaneCommandContentCore(ICommandPresentationContext context, ISystemModelContent content)
         {
@@ -57,7 +57,7 @@ namespace NationalInstruments.Xnet.SystemDesign.SystemDiagram
             if (content.IsKind(XnetDongleKind.Name))
             {
                 var productId = HardwareIdentifierMetadata.GetFrom(content.GetMetadata()).HardwareIdentifier.ProductId;
-                return productId == HighSpeedCANTransceiverCableProductId || productId == LowSpeedCANTransceiverCableProductId;
+                return productId == HighSpeedCANTransceiverCableProductId || productId == SoftwareSelectableCANTransceiverCableProductId;
             }
 
             return false;
